@@ -90,7 +90,7 @@ namespace SOLLATRA.Lib.Filters
             {
                 // Filtro para buscar apenas filtros da entidade atual
                 var filtroQuery = Filter<GlbFiltros>
-                    .Add(x => x.Entidade, ConditionalOperatorEnum.Equals, nomeTabela)
+                    .Add(x => x.Entidade, ConditionalOperatorEnum.Equal, nomeTabela)
                     .ToJson();
 
                 // Usa o IFilterStorage injetado
