@@ -279,6 +279,7 @@ namespace SOLLATRA.Lib.Filters
                 // branch with this same object.
                 Selecionado = new GlbFiltros();
                 Selecionado.Nome = str_nome;
+                Selecionado.Entidade = nomeTabela;
                 GerarFiltroJson();
                 Selecionado.JsonFiltro = FilterExtensions.ToJson(_filter);
                 var result = await _storage.SalvarAsync(Selecionado);
