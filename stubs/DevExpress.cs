@@ -270,13 +270,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void Focar(int linha)
         {
-            if (linha >= 0 && linha < _gridControl.Rows.Count)
-                _gridControl.Rows[linha].Selected = true;
-            if (linha == _focada)
-                return;
             var anterior = _focada;
             _focada = linha;
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(anterior, linha));
+            if (linha >= 0 && _gridControl.CurrentCell?.RowIndex != linha)
+                _gridControl.CurrentCell = _gridControl.Rows[linha].Cells[0];
+            if (linha != anterior)
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(anterior, linha));
         }
     }
 }
