@@ -69,6 +69,7 @@ namespace SOLLATRA.Lib.Filters
             // Loading waits for Load because a constructor cannot await. CarregaFiltros catches
             // every exception, so none escapes this async void handler.
             this.Load += FrmFiltros_LoadAsync;
+            gvFiltros.DoubleClick += gvFiltros_DoubleClick;
             this.Text = this.Text + " " + nomeTela;
         }
 
