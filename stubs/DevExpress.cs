@@ -19,46 +19,22 @@ namespace DevExpress.Data
     }
 
     /// <summary>
-    /// Shows a list in a DataGridView, one column per (caption, property name) pair.
+    /// A read-only DataGridView that shows a list; GridControl and TreeList pick its columns.
     /// </summary>
-    internal static class Grade
-    {
-        internal static void Preencher(DataGridView grade, IList lista, List<KeyValuePair<string, string>> colunas)
-        {
-            grade.Rows.Clear();
-            grade.Columns.Clear();
-            foreach (var coluna in colunas)
-                grade.Columns.Add(coluna.Value, coluna.Key);
-            foreach (var item in lista ?? new object[0])
-                grade.Rows.Add(colunas.Select(c => item.GetType().GetProperty(c.Value)?.GetValue(item)).ToArray());
-        }
-
-        internal static void Configurar(DataGridView grade)
-        {
-            grade.ReadOnly = true;
-            grade.AllowUserToAddRows = false;
-            grade.AllowUserToDeleteRows = false;
-            grade.RowHeadersVisible = false;
-            grade.MultiSelect = false;
-            grade.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            grade.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-        }
-    }
-}
-
-namespace DevExpress.XtraGrid
-{
-    public class GridControl : DataGridView
+    public abstract class GradeDeLista : DataGridView
     {
         private object _dataSource;
 
-        public GridControl()
+        protected GradeDeLista()
         {
-            Data.Grade.Configurar(this);
+            ReadOnly = true;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            RowHeadersVisible = false;
+            MultiSelect = false;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
         }
-
-        public BaseView MainView { get; set; }
-        public List<BaseView> ViewCollection { get; } = new List<BaseView>();
 
         public new object DataSource
         {
@@ -70,9 +46,31 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        public void RefreshDataSource()
+        public abstract void RefreshDataSource();
+
+        /// <summary>One column per (caption, property name) pair, one row per item.</summary>
+        internal void Preencher(IList lista, List<KeyValuePair<string, string>> colunas)
         {
-            (MainView as GridView)?.Preencher(_dataSource as IList);
+            Rows.Clear();
+            Columns.Clear();
+            foreach (var coluna in colunas)
+                Columns.Add(coluna.Value, coluna.Key);
+            foreach (var item in lista ?? new object[0])
+                Rows.Add(colunas.Select(c => item.GetType().GetProperty(c.Value)?.GetValue(item)).ToArray());
+        }
+    }
+}
+
+namespace DevExpress.XtraGrid
+{
+    public class GridControl : Data.GradeDeLista
+    {
+        public BaseView MainView { get; set; }
+        public List<BaseView> ViewCollection { get; } = new List<BaseView>();
+
+        public override void RefreshDataSource()
+        {
+            (MainView as GridView)?.Preencher(DataSource as IList);
         }
     }
 
@@ -262,7 +260,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             _lista = lista ?? new object[0];
             _preenchendo = true;
-            Data.Grade.Preencher(_gridControl, _lista, Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex)
+            _gridControl.Preencher(_lista, Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex)
                 .Select(c => new KeyValuePair<string, string>(c.Caption, c.FieldName)).ToList());
             _preenchendo = false;
             Focar(_focada >= 0 && _focada < _lista.Count ? _focada : _lista.Count > 0 ? 0 : -1);
@@ -286,33 +284,16 @@ namespace DevExpress.XtraTreeList
     /// Shows one column per public property of the list's items; re-reads the list on
     /// RefreshDataSource.
     /// </summary>
-    public class TreeList : DataGridView
+    public class TreeList : Data.GradeDeLista
     {
-        private object _dataSource;
-
-        public TreeList()
-        {
-            Data.Grade.Configurar(this);
-        }
-
         public int MinWidth { get; set; }
         public int TreeLevelWidth { get; set; }
 
-        public new object DataSource
+        public override void RefreshDataSource()
         {
-            get => _dataSource;
-            set
-            {
-                _dataSource = value;
-                RefreshDataSource();
-            }
-        }
-
-        public void RefreshDataSource()
-        {
-            var lista = _dataSource as IList;
+            var lista = DataSource as IList;
             var tipo = lista?.GetType().GetGenericArguments().FirstOrDefault() ?? typeof(object);
-            Data.Grade.Preencher(this, lista, tipo.GetProperties().Select(p => new KeyValuePair<string, string>(p.Name, p.Name)).ToList());
+            Preencher(lista, tipo.GetProperties().Select(p => new KeyValuePair<string, string>(p.Name, p.Name)).ToList());
         }
     }
 }

@@ -7,7 +7,6 @@ using Example;
 using FluentFilter;
 using FluentFilter.Factories;
 using SOLLATRA.LibCore.FilterContract;
-using Toolkit.Controls;
 using Xunit;
 
 namespace SOLLATRA.Lib.Filters.Tests
@@ -94,12 +93,7 @@ namespace SOLLATRA.Lib.Filters.Tests
                     operador = Ui.Controle<ComboBox>(cadastro, "cbOperador").Text;
                     Ui.Clicar(cadastro, "btAdicionar");
 
-                    Ui.Responder(f => f is InputBox, caixa =>
-                    {
-                        Ui.Controle<TextBox>(caixa, "txtValor").Text = "Ativos";
-                        Ui.Clicar(caixa, "btOk");
-                    });
-                    Ui.Clicar(cadastro, "btSalvar");
+                    Ui.SalvarComNome(cadastro, "Ativos");
                 });
                 Ui.Clicar(form, "btNovo");
 
@@ -129,12 +123,7 @@ namespace SOLLATRA.Lib.Filters.Tests
                     Ui.Controle<TextBox>(cadastro, "valorInput").Text = "Bia";
                     Ui.Clicar(cadastro, "btAdicionar");
 
-                    Ui.Responder(f => f is InputBox, caixa =>
-                    {
-                        Ui.Controle<TextBox>(caixa, "txtValor").Text = "Ana ou Bia";
-                        Ui.Clicar(caixa, "btOk");
-                    });
-                    Ui.Clicar(cadastro, "btSalvar");
+                    Ui.SalvarComNome(cadastro, "Ana ou Bia");
                 });
                 Ui.Clicar(form, "btModificar");
             }

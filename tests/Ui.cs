@@ -8,6 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using Example;
 using FluentFilter;
 using SOLLATRA.LibCore.FilterContract;
+using Toolkit.Controls;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -68,6 +69,17 @@ namespace SOLLATRA.Lib.Filters.Tests
         {
             return form.Text + "|" + string.Join("|", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
                 .Where(c => c.FieldType == typeof(string)).Select(c => c.GetValue(form)));
+        }
+
+        /// <summary>Salvar on FormFiltroCadastro, typing nome in the box that asks it.</summary>
+        public static void SalvarComNome(Form cadastro, string nome)
+        {
+            Responder(f => f is InputBox, caixa =>
+            {
+                Controle<TextBox>(caixa, "txtValor").Text = nome;
+                Clicar(caixa, "btOk");
+            });
+            Clicar(cadastro, "btSalvar");
         }
 
         public static T Controle<T>(Control pai, string nome) where T : Control
