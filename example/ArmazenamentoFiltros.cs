@@ -25,7 +25,7 @@ namespace Example
         {
             var condicoes = FilterUtils.ExtrairCondicoes(FilterDeserializer.FromJson<GlbFiltros>(filtroJson));
             var filtros = Filtros.Where(f => condicoes.All(c => Equals(typeof(GlbFiltros).GetProperty(c.Property).GetValue(f), c.Value)));
-            return Task.FromResult(filtros.Select(f => JsonConvert.DeserializeObject<GlbFiltros>(JsonConvert.SerializeObject(f))).ToList().AsEnumerable());
+            return Task.FromResult<IEnumerable<GlbFiltros>>(filtros.Select(f => JsonConvert.DeserializeObject<GlbFiltros>(JsonConvert.SerializeObject(f))).ToList());
         }
 
         public Task<ResultadoOperacao> SalvarAsync(GlbFiltros item)

@@ -104,14 +104,6 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
-        {
-            PrevFocusedRowHandle = prevFocusedRowHandle;
-            FocusedRowHandle = focusedRowHandle;
-        }
-
-        public int PrevFocusedRowHandle { get; }
-        public int FocusedRowHandle { get; }
     }
 
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
@@ -268,12 +260,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void Focar(int linha)
         {
-            var anterior = _focada;
+            var mudou = linha != _focada;
             _focada = linha;
             if (linha >= 0 && _gridControl.CurrentCell?.RowIndex != linha)
                 _gridControl.CurrentCell = _gridControl.Rows[linha].Cells[0];
-            if (linha != anterior)
-                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(anterior, linha));
+            if (mudou)
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs());
         }
     }
 }
