@@ -255,8 +255,11 @@ namespace SOLLATRA.Lib.Filters
             {
                 Text = "Informe o nome do Filtro para Salvar.",
             };
-            // When editing, the box is prefilled with the current name.
-            inputBox.Show(Selecionado != null ? Selecionado.Nome : string.Empty, ref str_nome);
+            // When editing, the box is prefilled with the current name. A cancelled box or a blank
+            // name saves nothing, and the dialog stays open.
+            if (inputBox.Show(Selecionado != null ? Selecionado.Nome : string.Empty, ref str_nome) != DialogResult.OK
+                || string.IsNullOrWhiteSpace(str_nome))
+                return;
             if (Selecionado != null)
             {
                 Selecionado.Nome = str_nome;

@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Example;
 using FluentFilter;
+using SOLLATRA.LibCore;
 using SOLLATRA.LibCore.Annotations;
 using SOLLATRA.LibCore.FilterContract;
 using Toolkit.Controls;
@@ -121,8 +123,16 @@ namespace SOLLATRA.Lib.Filters.Tests
                 tags.Select(t => valores[t.Tag]));
         }
 
+        /// <summary>A host's storage that lists nothing and refuses every save.</summary>
+        private class ArmazenamentoQueRecusa : IFilterStorage<GlbFiltros>
+        {
+            public Task<IEnumerable<GlbFiltros>> ListarAsync(string filtroJson) { return Task.FromResult(Enumerable.Empty<GlbFiltros>()); }
+            public Task<ResultadoOperacao> SalvarAsync(GlbFiltros item) { return Task.FromResult(new ResultadoOperacao { Message = "Sem permissão." }); }
+            public Task ExcluirAsync(int id) { return Task.CompletedTask; }
+        }
+
         [Fact]
-        public void Cadastro_SemCampoSemValorESalvarRecusado_AvisamENaoSalvam()
+        public void Cadastro_SemCampoSemValorNomeCanceladoESalvarRecusado_AvisamENaoSalvam()
         {
             var armazenamento = Ui.Armazenamento();
 
@@ -140,14 +150,26 @@ namespace SOLLATRA.Lib.Filters.Tests
                 var aviso = Ui.ResponderMensagem("Informe um valor.", "OK");
                 Ui.Clicar(cadastro, "btAdicionar");
 
+                // A cancelled name box reaches no storage, so no error is shown.
                 Ui.Responder(f => f is InputBox, caixa => Ui.Clicar(caixa, "btCancelar"));
-                var erro = Ui.ResponderMensagem("Erro ao salvar o filtro: Informe o nome do filtro.", "OK");
+                var erro = Ui.ResponderMensagem("Erro ao salvar o filtro", "OK");
                 Ui.Clicar(cadastro, "btSalvar");
+                Assert.True(erro.Enabled);
+                erro.Stop();
 
                 Assert.False(aviso.Enabled);
-                Assert.False(erro.Enabled);
                 Assert.Empty(Ui.Controle<DataGridView>(cadastro, "tlFiltro").Rows);
                 Assert.Empty(armazenamento.Filtros);
+                Assert.False(cadastro.IsDisposed);
+            }
+
+            using (var cadastro = new FormFiltroCadastro(typeof(Cliente), new Filter<Cliente>(), new ArmazenamentoQueRecusa()))
+            {
+                cadastro.Show();
+                var erro = Ui.ResponderMensagem("Erro ao salvar o filtro: Sem permissão.", "OK");
+                Ui.SalvarComNome(cadastro, "Recusado");
+
+                Assert.False(erro.Enabled);
                 Assert.False(cadastro.IsDisposed);
             }
         }
