@@ -86,7 +86,7 @@ namespace SOLLATRA.Lib.Filters
         /// </summary>
         private async Task CarregaFiltros()
         {
-            // Storage errors are swallowed here, and the list silently falls back to empty.
+            // On a storage error the list falls back to empty, and a message tells the error.
             try
             {
                 // Filtro para buscar apenas filtros da entidade atual
@@ -100,10 +100,11 @@ namespace SOLLATRA.Lib.Filters
 
                 CarregarGrid();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // Em caso de erro, usa lista vazia
                 _filtros = new System.Collections.Generic.List<GlbFiltros>();
+                MessageBox.Show($"Erro ao carregar os filtros: {ex.Message}", "Erro", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -187,6 +188,7 @@ namespace SOLLATRA.Lib.Filters
 
                     Close();
                 }
+                form.Dispose();
             }
             else
             {
@@ -208,6 +210,7 @@ namespace SOLLATRA.Lib.Filters
                 // The dialog result is ignored, so the list is reloaded whether the user saved or
                 // cancelled.
                 frmCadastro.ShowDialog();
+                frmCadastro.Dispose();
 
                 // Recarregar lista
                 await CarregaFiltros();
@@ -237,6 +240,7 @@ namespace SOLLATRA.Lib.Filters
                 // Abrir formulário de cadastro/manutenção
                 FormFiltroCadastro frmCadastro = new FormFiltroCadastro(_tipoEntidade, filter, _storage, Selecionado);
                 frmCadastro.ShowDialog();
+                frmCadastro.Dispose();
 
                 // Recarregar lista
                 await CarregaFiltros();
