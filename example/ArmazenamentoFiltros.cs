@@ -30,9 +30,6 @@ namespace Example
 
         public Task<ResultadoOperacao> SalvarAsync(GlbFiltros item)
         {
-            if (string.IsNullOrWhiteSpace(item.Nome))
-                return Task.FromResult(new ResultadoOperacao { IsValid = false, Message = "Informe o nome do filtro." });
-
             if (item.ID == 0)
                 item.ID = Filtros.Select(f => f.ID).DefaultIfEmpty().Max() + 1;
             Filtros.RemoveAll(f => f.ID == item.ID);
