@@ -27,7 +27,7 @@ namespace SOLLATRA.Lib.Filters
         private string nomeTela;
 
         public FormFiltroCadastro(
-            Type tipoEtidade,
+            Type tipoEntidade,
             object filter,
             IFilterStorage<GlbFiltros> storage,
             GlbFiltros selecionado = null
@@ -36,7 +36,7 @@ namespace SOLLATRA.Lib.Filters
             // Controls must exist before the lists below are bound to them.
             InitializeComponent();
             _colunas = new List<EntityColumns>();
-            _tipoEntidade = tipoEtidade;
+            _tipoEntidade = tipoEntidade;
             _storage = storage;
             GetProperties(_tipoEntidade);
             // Bind only after GetProperties, because it replaces _colunas with a new list. Binding
