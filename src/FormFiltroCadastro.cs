@@ -44,11 +44,11 @@ namespace SOLLATRA.Lib.Filters
             gcColunas.DataSource = _colunas;
             CarregaComboOperadores();
 
-            var camposExibicao = _tipoEntidade.GetCustomAttribute<InformacaoExibicao>();
-            nomeTela = camposExibicao?.Header ?? _tipoEntidade.Name;
+            var headerAttr = _tipoEntidade.GetCustomAttribute<InformacaoExibicao>();
+            nomeTela = headerAttr?.Header ?? _tipoEntidade.Name;
 
-            var nomeDaTabela = _tipoEntidade.GetCustomAttribute<TableAttribute>();
-            nomeTabela = nomeDaTabela?.Name ?? _tipoEntidade.Name;
+            var tableAttr = _tipoEntidade.GetCustomAttribute<TableAttribute>();
+            nomeTabela = tableAttr?.Name ?? _tipoEntidade.Name;
 
             if (selecionado != null)
             {
