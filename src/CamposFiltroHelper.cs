@@ -30,9 +30,7 @@ public static class CamposFiltroHelper
         foreach (var prop in tipo.GetProperties())
         {
             var atributo = prop.GetCustomAttribute<SOLLATRA.LibCore.Annotations.InformacaoExibicao>();
-            var tipoProp = prop.PropertyType;
-
-            var ehTipoSimples = EhTipoSimples(tipoProp);
+            var ehTipoSimples = EhTipoSimples(prop.PropertyType);
 
             if (atributo != null && atributo.ExibirNoFiltro && ehTipoSimples)
             {

@@ -21,9 +21,8 @@ public class FilterTagHelper<T>
 
     public FilterTagHelper(string json)
     {
-        var filtro = FilterDeserializer.FromJson<T>(json);
-        Filter= filtro;
-        Tags = TagExtractor.ExtrairTags(filtro.RootNode);
+        Filter = FilterDeserializer.FromJson<T>(json);
+        Tags = TagExtractor.ExtrairTags(Filter.RootNode);
     }
 
     /// <summary>

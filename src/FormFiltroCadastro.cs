@@ -55,9 +55,8 @@ namespace SOLLATRA.Lib.Filters
                 // When editing, the stored JSON is parsed and its conditions are copied into
                 // listaDeFiltros. This must happen before tlFiltro is bound, since the assignment
                 // replaces the list instance.
-                var filtro_conditions = FilterDeserializer.FromJson<GlbFiltros>(selecionado.JsonFiltro);
                 this.Text = "Alterando filtro '" + selecionado.Nome + "'";
-                this.listaDeFiltros = FilterUtils.ExtrairCondicoes(filtro_conditions);
+                this.listaDeFiltros = FilterUtils.ExtrairCondicoes(FilterDeserializer.FromJson<GlbFiltros>(selecionado.JsonFiltro));
                 this.Selecionado = selecionado;
             }
             // tlFiltro keeps a reference to this same list. Later Adds show up after
