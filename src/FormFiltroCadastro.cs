@@ -119,17 +119,17 @@ namespace SOLLATRA.Lib.Filters
             pnlValor.Controls.Clear();
 
             Control ctrl;
-            int wh_control = pnlValor.Width - 10;
+            int larguraControle = pnlValor.Width - 10;
 
             if (tipo == typeof(string))
             {
-                ctrl = new TextBox { Width = wh_control, Top = 20 };
+                ctrl = new TextBox { Width = larguraControle, Top = 20 };
             }
             else if (tipo == typeof(DateTime) || tipo == typeof(DateTime?))
             {
                 // Dates use a free-text box, so a [campo] reference can be typed instead of a
                 // date.
-                ctrl = new TextBox { Width = wh_control, Top = 20 };
+                ctrl = new TextBox { Width = larguraControle, Top = 20 };
             }
             else if (tipo == typeof(bool) || tipo == typeof(bool?))
             {
@@ -137,7 +137,7 @@ namespace SOLLATRA.Lib.Filters
                 // reference, can be entered.
                 ctrl = new ComboBox
                 {
-                    Width = wh_control,
+                    Width = larguraControle,
                     Top = 20,
                     DropDownStyle = ComboBoxStyle.DropDown, // permite entrada manual
                     AutoCompleteMode = AutoCompleteMode.SuggestAppend,
@@ -147,7 +147,7 @@ namespace SOLLATRA.Lib.Filters
             }
             else
             {
-                ctrl = new TextBox { Width = wh_control, Top = 20 };
+                ctrl = new TextBox { Width = larguraControle, Top = 20 };
             }
 
             ctrl.Name = "valorInput";
