@@ -114,7 +114,7 @@ namespace SOLLATRA.Lib.Filters
                 if (string.IsNullOrWhiteSpace(text))
                 {
                     // Blank input maps to null, so the tag key is present with no value.
-                    resultado[info.Tag] = null!;
+                    resultado[info.Tag] = null;
                 }
                 else if (text.StartsWith("[") && text.EndsWith("]"))
                 {
